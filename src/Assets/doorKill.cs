@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class doorKill : MonoBehaviour {
+
+	
+	
+	void OnTriggerEnter () {
+		Destroy(gameObject);
+	}
+}
