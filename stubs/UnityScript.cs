@@ -1,0 +1,4 @@
+// Stand-in for UnityScript's Array.
+namespace UnityScript.Lang;
+
+public class Array {}
