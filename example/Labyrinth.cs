@@ -8,14 +8,13 @@ public static class Labyrinth {
 		MonoBehaviour.Frame(0);
 		for (string line; (line = Console.ReadLine()) != null; ) {
 			string[] words = line.Split(' ');
-			GameObject target = GameObject.Find(words[1]);
 			if (words[0] == "wait")
 				for (int i = int.Parse(words[1]); i > 0; i--)
 					MonoBehaviour.Frame(1);
-			else if (target == null)
-				Console.WriteLine("No object " + words[1]);
-			else
+			else if (GameObject.Find(words[1]) is GameObject target)
 				target.SendMessage(words[0]);
+			else
+				Console.WriteLine("No object " + words[1]);
 		}
 	}
 
