@@ -49,7 +49,7 @@ public class AInventoryGrid1 : MonoBehaviour {
 		GUI.BeginGroup(new Rect(Screen.width-PosX,Screen.height-PosY,sX,sY));
 		 
 		for (int j = 0; j < 1; j++){//num slots for vertical 
-	 		for (int i = 0; i < 3; i++) {//num slots per horizontal
+	 		for (int i = 0; i < numSlots; i++) {//num slots per horizontal
 	 			if(ctrl.GetObjectsInBag(offsetBag+5*j+i) == null){
 	 				tmpTexture = defaultTextureSlot;
 	 			}else{
