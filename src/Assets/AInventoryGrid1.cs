@@ -53,7 +53,7 @@ public class AInventoryGrid1 : MonoBehaviour {
 	 			if(ctrl.GetObjectsInBag(offsetBag+5*j+i) == null){
 	 				tmpTexture = defaultTextureSlot;
 	 			}else{
-	 				tmpTexture = (((ObjectInfoP)(ctrl.GetObjectsInBag(offsetBag+5*j+i).GetComponent(typeof(ObjectInfoP))))).iconTexture;
+	 				tmpTexture = ((ObjectInfoP)ctrl.GetObjectsInBag(offsetBag+5*j+i).GetComponent(typeof(ObjectInfoP))).iconTexture;
 	 			}
 	 			if (GUI.Button(new Rect(10+slotSize*i+spacingBetweenSlots*(i+1), 5+slotSize*j+spacingBetweenSlots*(j+1)+1, slotSize, slotSize), tmpTexture)){
 		 			
